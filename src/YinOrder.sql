@@ -1,0 +1,26 @@
+-- The YinOrder table: the columns that the queries in PinItemType read, in types that SQL Server and SQLite both take.
+create table YinOrder (
+    id int not null primary key,
+    uid int,
+    isok int,
+    qid int,
+    flag int,
+    ispinban int,
+    hjg nvarchar(500),
+    okdate nvarchar(50),
+    startdate nvarchar(50),
+    shengaofile nvarchar(255),
+    shengaopath nvarchar(255),
+    WithColorOrders nvarchar(255),
+    isJiaJi int,
+    maderemark nvarchar(500),
+    xx float,
+    yy float,
+    shuliang int,
+    kuans int,
+    Price float,
+    filepath nvarchar(255),
+    filename nvarchar(255),
+    cailiao nvarchar(100),
+    myphoto nvarchar(100)
+);
