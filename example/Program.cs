@@ -41,18 +41,11 @@ namespace Example
             Console.WriteLine("BuGanjiaoPin: " + new BuGanjiaoPin().GetOrderQty(cmdParms));
             Console.WriteLine("BuGanJiaoZhuan: " + new BuGanJiaoZhuan().GetOrderQty(cmdParms));
             Console.WriteLine("XinFeng: " + new XinFeng().GetOrderQty(cmdParms));
-            try
+            DataTable table = new XinFeng().GetOrderInfo(cmdParms);
+            Console.WriteLine("XinFeng.GetOrderInfo: " + table.Rows.Count + " rows");
+            foreach (DataRow row in table.Rows)
             {
-                DataTable table = new XinFeng().GetOrderInfo(cmdParms);
-                Console.WriteLine("XinFeng.GetOrderInfo: " + table.Rows.Count + " rows");
-                foreach (DataRow row in table.Rows)
-                {
-                    Console.WriteLine(string.Join(", ", row.ItemArray));
-                }
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("XinFeng.GetOrderInfo failed: " + ex.Message);
+                Console.WriteLine(string.Join(", ", row.ItemArray));
             }
             return 0;
         }

@@ -1,6 +1,8 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using LANRAREL_SqlHelper;
 using Microsoft.Data.Sqlite;
 using TalmeTia.PinItemType;
@@ -84,6 +86,21 @@ namespace TalmeTia.Tests
             Insert(2);
 
             Assert.Equal(1, new XinFeng().GetOrderQty(cmdParms));
+        }
+
+        [Fact]
+        public void XinFeng_GetOrderInfoRunsItsQuery()
+        {
+            Insert(1, qid: 19, okdate: "2026-12-13");
+
+            DataTable table = new XinFeng().GetOrderInfo(cmdParms);
+
+            foreach (string column in new[] { "oid", "Width", "Height", "pfs", "Yins", "mn", "File", "isblockPack" })
+            {
+                Assert.Contains(column, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            }
+            // The given SQL bounds okdate by the quoted literals '@startTime' and '@endTime', between which no text sorts.
+            Assert.Empty(table.Rows);
         }
     }
 }

@@ -100,7 +100,7 @@ namespace TalmeTia.PinItemType
             strBui.Append(" and shengaofile is not null ");
             strBui.Append(" and shengaofile like '%.pdf%'");
             strBui.Append("@sortType");
-            return DbHelperSql.GetDataTable(strBui.ToString());
+            return DbHelperSql.GetDataTable(strBui.ToString().Replace("@sortType", ") as t " + sortKey), cmdParms);
         }
         public override IList<TypeChenPin> GetNewWaitFile()
         {
