@@ -577,7 +577,7 @@ namespace TalmeTia
             {
                 // ShortName and Name join the enum member names, so renaming an enum member
                 // changes these strings.
-                return _eXFPutType.ToString() + eKZBaseType.ToString();
+                return _eXFPutType.ToString() + _eKZBaseType.ToString();
             }
         }
         public string Name
@@ -585,7 +585,7 @@ namespace TalmeTia
             get
             {
                 // A width of 210 and a height of 297 gives the name suffix "210X297mm".
-                return _eXFPutType.ToString() + eKZBaseType.ToString() + width.ToString() + "X" + height.ToString() + "mm";
+                return _eXFPutType.ToString() + _eKZBaseType.ToString() + width.ToString() + "X" + height.ToString() + "mm";
             }
         }
         public float Kzpfs
@@ -601,15 +601,15 @@ namespace TalmeTia
             get { return useRate; }
             set { useRate = value; }
         }
-        private eKZBaseType eKZBaseType;
+        private eKZBaseType _eKZBaseType;
         private eXFPutType _eXFPutType;
         private float width;
         private float height;
 
         public eKZBaseType EKZBaseType
         {
-            get { return this.eKZBaseType; }
-            set { this.eKZBaseType = value; }
+            get { return this._eKZBaseType; }
+            set { this._eKZBaseType = value; }
         }
         public eXFPutType  EXFPutType
         {
