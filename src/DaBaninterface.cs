@@ -538,7 +538,6 @@ namespace TalmeTia
             this.picimage = null;
             this.coalitionList = null;
             mnList = null;
-            coalitionList = null;
         }
         public TypeChenPin Clone()
         {
